@@ -38,6 +38,7 @@ namespace CreateData
             }
             catch (Exception ex)
             {
+                oConnection = null;
             }
             return oConnection;
         }
