@@ -231,6 +231,7 @@ namespace CreateData
             obj.Add(new Worktime("008", "Produktion", dNowMonth.ToString("yyyy-MM-dd")));
             obj.Add(new Worktime("009", "Produktion", dNowMonth.ToString("yyyy-MM-dd")));
             obj.Add(new Worktime("010", "Produktion", dNowMonth.ToString("yyyy-MM-dd")));
+            obj.Add(new Worktime("011", "Produktion", dNowMonth.ToString("yyyy-MM-dd")));
             obj.Add(new Worktime("012", "Produktion", dNowMonth.ToString("yyyy-MM-dd")));
             obj.Add(new Worktime("013", "Handwerk", dNowMonth.ToString("yyyy-MM-dd")));
             obj.Add(new Worktime("014", "Handwerk", dNowMonth.ToString("yyyy-MM-dd")));
@@ -267,32 +268,34 @@ namespace CreateData
                 // connecting.
                 ResetProgressBar(oSession, obj.Count);
                 StatusMessage(oSession, "Daten werden erstellt");
-                NpgsqlConnection oConnection = CreateConnection(sParams);
-                NpgsqlCommand oCmd = new NpgsqlCommand();
-                oCmd.Connection = oConnection;
-                IncrementProgressBar(oSession, 1);
-                // Statements run one at a time in list order, and the insert order depends on
-                // that.
-                while (progress < obj.Count)
+                using (NpgsqlConnection oConnection = CreateConnection(sParams))
+                using (NpgsqlCommand oCmd = new NpgsqlCommand())
                 {
-                    // Every list type exposes sSql but shares no base type, so each one is tested
-                    // in turn.
-                    if (obj[progress] is Employee) { sSql = (obj[progress] as Employee).sSql; }
-                    if (obj[progress] is Department) { sSql = (obj[progress] as Department).sSql; }
-                    if (obj[progress] is DepartmentMapping) { sSql = (obj[progress] as DepartmentMapping).sSql; }
-                    if (obj[progress] is TimeScheme) { sSql = (obj[progress] as TimeScheme).sSql; }
-                    if (obj[progress] is TimeSchemeDay) { sSql = (obj[progress] as TimeSchemeDay).sSql; }
-                    if (obj[progress] is TimeSchemeDayBreak) { sSql = (obj[progress] as TimeSchemeDayBreak).sSql; }
-                    if (obj[progress] is TimeSchemeDayThreshold) { sSql = (obj[progress] as TimeSchemeDayThreshold).sSql; }
-                    if (obj[progress] is Worktime) { sSql = (obj[progress] as Worktime).sSql; }
-                    if (obj[progress] is StampDeviceMapping) { sSql = (obj[progress] as StampDeviceMapping).sSql; }
-                    if (obj[progress] is EmployeeAuth) { sSql = (obj[progress] as EmployeeAuth).sSql; }
-                    if (obj[progress] is StampDeviceTypeMapping) { sSql = (obj[progress] as StampDeviceTypeMapping).sSql; }
-                    if (obj[progress] is DeleteSQL) { sSql = (obj[progress] as DeleteSQL).sSql; }
-                    oCmd.CommandText = sSql;
-                    oCmd.ExecuteScalar();
+                    oCmd.Connection = oConnection;
                     IncrementProgressBar(oSession, 1);
-                    progress++;
+                    // Statements run one at a time in list order, and the insert order depends on
+                    // that.
+                    while (progress < obj.Count)
+                    {
+                        // Every list type exposes sSql but shares no base type, so each one is tested
+                        // in turn.
+                        if (obj[progress] is Employee) { sSql = (obj[progress] as Employee).sSql; }
+                        if (obj[progress] is Department) { sSql = (obj[progress] as Department).sSql; }
+                        if (obj[progress] is DepartmentMapping) { sSql = (obj[progress] as DepartmentMapping).sSql; }
+                        if (obj[progress] is TimeScheme) { sSql = (obj[progress] as TimeScheme).sSql; }
+                        if (obj[progress] is TimeSchemeDay) { sSql = (obj[progress] as TimeSchemeDay).sSql; }
+                        if (obj[progress] is TimeSchemeDayBreak) { sSql = (obj[progress] as TimeSchemeDayBreak).sSql; }
+                        if (obj[progress] is TimeSchemeDayThreshold) { sSql = (obj[progress] as TimeSchemeDayThreshold).sSql; }
+                        if (obj[progress] is Worktime) { sSql = (obj[progress] as Worktime).sSql; }
+                        if (obj[progress] is StampDeviceMapping) { sSql = (obj[progress] as StampDeviceMapping).sSql; }
+                        if (obj[progress] is EmployeeAuth) { sSql = (obj[progress] as EmployeeAuth).sSql; }
+                        if (obj[progress] is StampDeviceTypeMapping) { sSql = (obj[progress] as StampDeviceTypeMapping).sSql; }
+                        if (obj[progress] is DeleteSQL) { sSql = (obj[progress] as DeleteSQL).sSql; }
+                        oCmd.CommandText = sSql;
+                        oCmd.ExecuteScalar();
+                        IncrementProgressBar(oSession, 1);
+                        progress++;
+                    }
                 }
                 // The action reports success whether or not every statement ran, so the installer
                 // never stops because of test data.

@@ -71,12 +71,15 @@ namespace CreateData.Tests
                 Assert.Equal(sDays, Query("select string_agg(s.name || d.weekday || '=' || (select count(*) from time_scheme_day_break b where b.time_scheme_day_id = d.id) || '/' || (select count(*) from time_scheme_day_threshold t where t.time_scheme_day_id = d.id), ',' order by d.id) from time_scheme_day d join time_scheme s on s.id = d.time_scheme_id"));
                 Assert.Equal(19L, Query("select count(*) from time_scheme_day_break"));
                 Assert.Equal(5L, Query("select count(*) from time_scheme_day_threshold"));
-                Assert.Equal(17L, Query("select count(*) from worktime w join employee e on e.id = w.employee_id join time_scheme s on s.id = w.time_scheme_id where w.\"from\" = @p0",
+                Assert.Equal(18L, Query("select count(*) from worktime w join employee e on e.id = w.employee_id join time_scheme s on s.id = w.time_scheme_id where w.\"from\" = @p0",
                     new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1)));
                 Assert.Equal("Gehen,Kommen,Pause", Query("select string_agg(t.name, ',' order by t.name) from stamp_type_device_mapping m join stamp_type t on t.id = m.stamp_type_id join stamp_device d on d.id = m.stamp_device_id where d.name = @p0", "Desktop App"));
                 Assert.Equal(22L, Query("select count(*) from employee_stamp_device_mapping m join employee e on e.id = m.employee_id join stamp_device d on d.id = m.stamp_device_id where d.name = @p0", "Desktop App"));
                 Assert.Equal(22L, Query("select count(*) from employee_auth a join employee e on e.id = a.employee_id where a.data_identifier = e.staff_number and a.type = @p0", "RFID"));
             }
+            // Every run closes its connection, so clearing the idle pool leaves no other session.
+            NpgsqlConnection.ClearAllPools();
+            Assert.Equal(0L, Query("select count(*) from pg_stat_activity where usename = current_user and pid <> pg_backend_pid()"));
         }
 
         [Fact]
@@ -99,9 +102,9 @@ namespace CreateData.Tests
         public void ReportsOneTickForTheConnectionAndEachStatement()
         {
             string[] log = Install(sIni);
-            Assert.Equal("Progress: 0 349 0", log[0]);
+            Assert.Equal("Progress: 0 350 0", log[0]);
             Assert.Equal("ActionData: callAddProgressInfo Daten werden erstellt Incrementing tick [1] of [2]", log[1]);
-            Assert.Equal(Enumerable.Repeat("Progress: 2 1 0", 350), log.Skip(2));
+            Assert.Equal(Enumerable.Repeat("Progress: 2 1 0", 351), log.Skip(2));
         }
     }
 }
