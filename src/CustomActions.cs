@@ -345,15 +345,15 @@ namespace CreateData
         }
 
         /// <summary>
-        /// The parameter is a tick count, not a percentage; callers pass 1 per statement.
+        /// Advances the bar by the given number of ticks; callers pass 1 per statement.
         /// </summary>
-        public static void IncrementProgressBar(Session session, int progressPercentage)
+        public static void IncrementProgressBar(Session session, int ticks)
         {
             try
             {
                 Record record = new Record(3);
                 record[1] = 2; // 2 = increment the progress bar
-                record[2] = progressPercentage; // number of ticks to advance
+                record[2] = ticks; // number of ticks to advance
                 record[3] = 0; // not required - notes
                 session.Message(InstallMessage.Progress, record);
             }
